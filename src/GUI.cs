@@ -35,8 +35,8 @@ public class GUI : MonoBehaviour
 
         foreach (GameObject dominoPiece in dominoPieces)
         {
-            //find what rotation the domino piece has and if it is above a certain value destroy the game object
-            if (dominoPiece.transform.eulerAngles.x > 45)
+            //find what rotation the domino piece has and if it is over 45 degrees either way destroy the game object
+            if (dominoPiece.transform.eulerAngles.x % 315 > 45)
             { 
             // Retagging keeps this piece out of the next frame's tag search, so it is counted and
             // scheduled for removal only once.

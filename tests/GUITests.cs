@@ -10,8 +10,10 @@ public class GUITests
     [Fact]
     public void CountsEachTippedPieceOnceAfterDelay()
     {
-        new GameObject { tag = "Domino" }.transform.eulerAngles.x = 46;
-        new GameObject { tag = "Domino" }.transform.eulerAngles.x = 45;
+        foreach (float x in new[] { 46f, 45, 359 })
+        {
+            new GameObject { tag = "Domino" }.transform.eulerAngles.x = x;
+        }
         // The count is static, from 5: no other test tips a piece.
         for (int frame = 1; frame <= 10; frame++)
         {
